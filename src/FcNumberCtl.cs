@@ -13,6 +13,13 @@ namespace FcLibrary.Control
 
         #region FcNumberCtl_KeyDown(キー押下イベント)
         /// <summary>
+        /// FcNumberCtl_KeyEventHandle デリゲート
+        /// </summary>
+        /// <param name="sender">イベント元</param>
+        /// <param name="e">イベントデータ</param>
+        public delegate void FcNumberCtl_KeyEventHandle(object sender, KeyEventArgs e);
+
+        /// <summary>
         /// Raised from the inner field's Fc_KeyDown. Handlers receive the inner field as sender,
         /// not this control.
         /// </summary>
@@ -665,7 +672,7 @@ namespace FcLibrary.Control
             0});
             this.fcNumber1.ValueNumberInt = 0;
             this.fcNumber1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.fcNumber1_KeyDown);
-            this.fcNumber1.Fc_KeyDown += new FcLibrary.Control.FcNumber_KeyDownHandle(this.fcNumber1_Fc_KeyDown);
+            this.fcNumber1.Fc_KeyDown += new FcLibrary.Control.FcNumber.FcNumber_KeyDownHandle(this.fcNumber1_Fc_KeyDown);
             // 
             // FcNumberCtl
             // 

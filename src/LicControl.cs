@@ -225,7 +225,7 @@ namespace FcLibrary.Control
 				{
 					bool blnTK;
 					bool blnTR;
-					DebuggingModes DebuggingFlags;
+					DebuggableAttribute.DebuggingModes DebuggingFlags;
 
 					//取得
 					blnTK = dbgAttr.IsJITOptimizerDisabled;
