@@ -907,7 +907,7 @@ namespace FcLibrary.Control
             {
                 int iPos = 0;
 
-                // Width of the prefix the caret may not enter: sign 1, triangle counted as 2, plus
+                // Width of the prefix the caret may not enter: sign or triangle 1, plus
                 // sign 1, yen symbol 1, and the left bracket only when the value is non-zero.
                 if (m_nRet < 0)
                 {
@@ -917,7 +917,7 @@ namespace FcLibrary.Control
                     }
                     if (m_eMinusSymbol == eMinusSymbol.Triangle)
                     {
-                        iPos += 2;
+                        iPos += 1;
                     }
                 }
                 else if (m_nRet > 0 && m_bPlusDispFlg == true)
@@ -1088,11 +1088,13 @@ namespace FcLibrary.Control
             {
                 if (decRtn != m_nRet)
                 {
-                    int intStrLen = strWk.Length;
+                    // The control's own ▲ and 円 are full-width too, so they are left out here.
+                    string strZen = strWk.Replace("▲", "").Replace("円", "");
+                    int intStrLen = strZen.Length;
                     // Each full-width character takes 2 bytes in Shift_JIS, so a length mismatch
                     // means the text came from full-width input. "１２" has length 2 and 4 bytes.
                     System.Text.Encoding enc = System.Text.Encoding.GetEncoding("Shift_JIS");
-                    int intStrLen_Han = enc.GetByteCount(strWk);
+                    int intStrLen_Han = enc.GetByteCount(strZen);
 
                     // Half-width changes are already handled by KeyDown, so only full-width input
                     // is reformatted here.
@@ -1389,7 +1391,7 @@ namespace FcLibrary.Control
                             }
                             if (m_eMinusSymbol == eMinusSymbol.Triangle)
                             {
-                                intCharNum += 2;
+                                intCharNum += 1;
                             }
                         }
                         else if (m_nRet > 0 && m_bPlusDispFlg == true)
@@ -1554,6 +1556,11 @@ namespace FcLibrary.Control
             }
 
             decimal.TryParse(strText, out m_nRet);
+            // ▲ and the no-sign display keep the sign only in m_eCode.
+            if (m_eCode == eCode.Minus && m_nRet > 0)
+            {
+                m_nRet = -m_nRet;
+            }
 
             // Every case except Other returns true, so the TextBox never inserts the key itself.
             return true;
