@@ -356,6 +356,7 @@ namespace FcLibrary.Control {
 				if (radioMinusSymbol0.Checked) {
 					radioMinusSymbolM.Checked = true;
 					radioMinusSymbol0.Checked = false;
+					cFcNumberPropertyInfo.m_eMinusSymbol = FcNumber.eMinusSymbol.Sign;
 				}
 				radioMinusSymbol0.Enabled = false;
 			}
@@ -539,6 +540,7 @@ namespace FcLibrary.Control {
 				if (radioMinusSymbol0.Checked) {
 					radioMinusSymbolM.Checked = true;
 					radioMinusSymbol0.Checked = false;
+					cFcNumberPropertyInfo.m_eMinusSymbol = FcNumber.eMinusSymbol.Sign;
 				}
 				radioMinusSymbol0.Enabled = false;
 			}
