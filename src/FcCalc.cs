@@ -80,7 +80,7 @@ namespace FcLibrary.Control
                 {
                     return 0;
                 }
-                return decimal.Parse(lblDisplay.Text, CultureInfo.InvariantCulture);
+                return decimal.Parse(txtDisplay.Text, CultureInfo.InvariantCulture);
             }
             set
             {
@@ -102,23 +102,23 @@ namespace FcLibrary.Control
             string strKey = ((Button)sender).Text;
             if (m_bNewInput)
             {
-                lblDisplay.Text = "0";
+                txtDisplay.Text = "0";
                 m_bNewInput = false;
             }
             if (strKey == ".")
             {
-                if (lblDisplay.Text.IndexOf(".") < 0)
+                if (txtDisplay.Text.IndexOf(".") < 0)
                 {
-                    lblDisplay.Text += ".";
+                    txtDisplay.Text += ".";
                 }
             }
-            else if (lblDisplay.Text == "0")
+            else if (txtDisplay.Text == "0")
             {
-                lblDisplay.Text = strKey;
+                txtDisplay.Text = strKey;
             }
-            else if (lblDisplay.Text.Length < m_nMaxLength)
+            else if (txtDisplay.Text.Length < m_nMaxLength)
             {
-                lblDisplay.Text += strKey;
+                txtDisplay.Text += strKey;
             }
         }
 
@@ -228,7 +228,7 @@ namespace FcLibrary.Control
             }
             catch (ArithmeticException)
             {
-                lblDisplay.Text = "エラー";
+                txtDisplay.Text = "エラー";
                 m_bError = true;
             }
         }
@@ -238,7 +238,7 @@ namespace FcLibrary.Control
         /// </summary>
         private void ShowValue(decimal nValue)
         {
-            lblDisplay.Text = nValue.ToString("0.############################", CultureInfo.InvariantCulture);
+            txtDisplay.Text = nValue.ToString("0.############################", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -257,7 +257,7 @@ namespace FcLibrary.Control
         /// </summary>
         private void Clear()
         {
-            lblDisplay.Text = "0";
+            txtDisplay.Text = "0";
             m_nLeft = 0;
             m_strOperator = string.Empty;
             m_bNewInput = true;
@@ -269,7 +269,7 @@ namespace FcLibrary.Control
         #region *******[ コンポーネント ]*******
 
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.Label lblDisplay;
+        private System.Windows.Forms.TextBox txtDisplay;
         private System.Windows.Forms.Button btn7;
         private System.Windows.Forms.Button btn8;
         private System.Windows.Forms.Button btn9;
@@ -309,7 +309,7 @@ namespace FcLibrary.Control
         /// </summary>
         private void InitializeComponent()
         {
-            this.lblDisplay = new System.Windows.Forms.Label();
+            this.txtDisplay = new System.Windows.Forms.TextBox();
             this.btn7 = new System.Windows.Forms.Button();
             this.btn8 = new System.Windows.Forms.Button();
             this.btn9 = new System.Windows.Forms.Button();
@@ -332,17 +332,17 @@ namespace FcLibrary.Control
             this.btnCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // lblDisplay
+            // txtDisplay
             // 
-            this.lblDisplay.BackColor = System.Drawing.Color.White;
-            this.lblDisplay.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.lblDisplay.Font = new System.Drawing.Font("MS UI Gothic", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.lblDisplay.Location = new System.Drawing.Point(4, 4);
-            this.lblDisplay.Name = "lblDisplay";
-            this.lblDisplay.Size = new System.Drawing.Size(223, 26);
-            this.lblDisplay.TabIndex = 0;
-            this.lblDisplay.Text = "0";
-            this.lblDisplay.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.txtDisplay.BackColor = System.Drawing.Color.White;
+            this.txtDisplay.Font = new System.Drawing.Font("MS UI Gothic", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.txtDisplay.Location = new System.Drawing.Point(4, 4);
+            this.txtDisplay.Name = "txtDisplay";
+            this.txtDisplay.ReadOnly = true;
+            this.txtDisplay.Size = new System.Drawing.Size(223, 26);
+            this.txtDisplay.TabIndex = 0;
+            this.txtDisplay.Text = "0";
+            this.txtDisplay.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // btn7
             // 
@@ -546,9 +546,7 @@ namespace FcLibrary.Control
             // 
             // FcCalc
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.lblDisplay);
+            this.Controls.Add(this.txtDisplay);
             this.Controls.Add(this.btn7);
             this.Controls.Add(this.btn8);
             this.Controls.Add(this.btn9);
