@@ -1011,8 +1011,9 @@ namespace FcLibrary.Control
                 SetDispData_Leave();
             }
             // Hide the button only if focus did not go to it; clicking the button moves focus
-            // there and it must stay usable.
-            if (!btnDropDown.Focused)
+            // there and it must stay usable. Mono raises Leave before the button has the focus,
+            // when it is already the container's active control.
+            if (!btnDropDown.Focused && GetContainerControl().ActiveControl != btnDropDown)
             {
                 if (btnDropDown.Enabled == true)
                 {
