@@ -1,0 +1,56 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using FcLibrary.Control;
+using Xunit;
+using Fc = FcLibrary.Control.FcNumber;
+
+namespace FcNumber.Tests
+{
+    public class FcNumberCtlTests
+    {
+        [Fact]
+        public void Ctl_LaysOutTheInnerBoxAndPassesSettingsAndKeysOn()
+        {
+            var ctl = new FcNumberCtl();
+            object sender = null;
+            ctl.FcNumberCtl_KeyDown += (s, e) => sender = s;
+            using (Ui.Show(ctl))
+            {
+                Fc inner = ctl.Controls.OfType<Fc>().Single();
+                Assert.True(ctl.Focused);
+                ctl.MarginLeft = 5;
+                ctl.MarginRight = 7;
+                Assert.Equal(new Rectangle(5, (ctl.Height - inner.Height - 2) / 2, ctl.Width - 12, inner.Height), inner.Bounds);
+                ctl.VerticalAlign = FcNumberCtl.eVerticalAlign.Top;
+                Assert.Equal(2, inner.Top);
+                ctl.VerticalAlign = FcNumberCtl.eVerticalAlign.Bottom;
+                Assert.Equal(ctl.Height - inner.Height - 2, inner.Top);
+
+                ctl.ForeColor = Color.Blue;
+                ctl.BackColor = Color.Yellow;
+                ctl.ImeMode = ImeMode.Hiragana;
+                Assert.Equal(new object[] { Color.Blue, Color.Yellow, ImeMode.Hiragana }, new object[] { inner.ForeColor, inner.BackColor, inner.ImeMode });
+                ctl.Enabled = false;
+                Assert.Equal(Color.WhiteSmoke, inner.BackColor);
+                ctl.Enabled = true;
+                Assert.Equal(Color.Yellow, inner.BackColor);
+
+                ctl.FC_MoneyDisp = Fc.eMoneyDisp.YenSymbol;
+                ctl.ValueNumber = 1234m;
+                Assert.Equal("\\1,234", ctl.Text);
+                Assert.Equal(1234, inner.ValueNumberInt);
+
+                Ui.Raise(inner, "OnKeyDown", new KeyEventArgs(Keys.D5));
+                Assert.Same(inner, sender);
+
+                ctl.ToolTip_FcCtrl = "金額";
+                ToolTip tip = (ToolTip)typeof(FcNumberCtl).GetField("toolTip1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ctl);
+                Assert.Equal("金額", tip.GetToolTip(inner));
+
+                ctl.Font = new Font(FontFamily.GenericSansSerif, 14F);
+                Assert.Equal(ctl.Font, inner.Font);
+            }
+        }
+    }
+}
