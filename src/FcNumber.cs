@@ -1209,8 +1209,8 @@ namespace FcLibrary.Control
 
         private void MenuItemClear_Click(object sender, EventArgs e)
         {
-            // Clears the display to the empty or zero form and resets the sign; m_nRet keeps its
-            // old value until the next key re-parses the text.
+            // Clears the display to the empty or zero form and resets the sign and the value.
+            this.m_nRet = 0;
             this.Text = "";
             if (this.m_eZeroDispFlg == true)
             {

@@ -143,6 +143,7 @@ namespace FcNumber.Tests
 
                 menu.Items["MenuItemClear"].PerformClick();
                 Assert.Equal("0", n.Text);
+                Assert.Equal(0m, n.ValueNumber);
 
                 Clipboard.SetText("42");
                 n.Key(Keys.Control | Keys.V);
