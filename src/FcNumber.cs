@@ -1363,8 +1363,9 @@ namespace FcLibrary.Control
                     this.m_bDeleteMinus = false;
                     if (intSelLen > 0)
                     {
-                        // With a selection, the caret position is used as distance from the end.
-                        intTextLenEnd = intCursorPoint;
+                        // With a selection, the caret goes where the selection ended, counted from
+                        // the end.
+                        intTextLenEnd = intTextLenEnd - intSelLen;
                     }
                     intTextLen = this.Text.Length;
                     if (intTextLenEnd < intTextLen)

@@ -188,10 +188,11 @@ namespace FcNumber.Tests
         }
 
         [Fact]
-        public void Delete_AtASeparatorRemovesTheDigitBeside()
+        public void Delete_AtASeparatorRemovesTheDigitBesideAndBackspaceClearsTheSelection()
         {
             var n = new TestNumber();
-            using (Ui.Show(n))
+            var other = new TextBox();
+            using (Ui.Show(n, other))
             {
                 n.ValueNumber = 1234m;
                 n.SelectionStart = 2;
@@ -203,6 +204,14 @@ namespace FcNumber.Tests
                 n.Key(Keys.Delete);
                 Assert.Equal("134", n.Text);
                 Assert.Equal(134m, n.ValueNumber);
+
+                n.FC_MoneyDisp = Fc.eMoneyDisp.YenSymbol;
+                n.FC_Revers = true;
+                n.ValueNumber = 1234m;
+                Ui.Focus(other);
+                Ui.Focus(n);
+                n.Key(Keys.Back, Keys.D5);
+                Assert.Equal("\\5", n.Text);
             }
         }
 
