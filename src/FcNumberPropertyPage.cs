@@ -492,7 +492,9 @@ namespace FcLibrary.Control {
 
 			// Every handler writes straight into the info object, so Cancel does not undo edits.
 			// The caller has to go by m_InfoFlg to keep or drop them.
+			// The message text has no handler of its own and is taken here.
 			cFcNumberPropertyInfo.m_InfoFlg = true;
+			cFcNumberPropertyInfo.m_strNullInfo = textNullInfo.Text;
 
 			Close();
 

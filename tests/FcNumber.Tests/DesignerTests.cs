@@ -65,6 +65,7 @@ namespace FcNumber.Tests
                 Ui.All(page).OfType<ListBox>().Single().SelectedIndex = 4;
                 Ui.Find<RadioButton>(page, "エンマークあり  \"円\"を表示 (123円)").PerformClick();
                 Ui.Raise(Ui.Find<CheckBox>(page, "ゼロを表示する"), "OnClick");
+                Ui.Find<TextBox>(page, "入力してください。").Text = "金額";
                 Assert.Equal("-1,234,569.80 円", Sample(page).Text);
                 Ui.Find<Button>(page, "設定").PerformClick();
             });
@@ -72,6 +73,7 @@ namespace FcNumber.Tests
             Assert.Equal("###,###,###.##", number.FC_NumericFormat);
             Assert.Equal(Fc.eMoneyDisp.YenWord, number.FC_MoneyDisp);
             Assert.False(number.FC_ZeroDisp);
+            Assert.Equal("金額", number.FC_NullInfoText);
 
             OnPageShown(page =>
             {
