@@ -694,8 +694,10 @@ namespace FcLibrary.Control
                     bShiftKey = false;
                 }
                 // Assumes a parent is set; the key is already suppressed so no beep or newline
-                // happens.
-                this.Parent.SelectNextControl(this, bShiftKey, true, true, true);
+                // happens. Inside an FcNumberCtl this box is its only control, so the focus moves
+                // on from the FcNumberCtl within its own parent.
+                System.Windows.Forms.Control ctlFrom = this.Parent is FcNumberCtl ? this.Parent : this;
+                ctlFrom.Parent.SelectNextControl(ctlFrom, bShiftKey, true, true, true);
                 return;
             }
 

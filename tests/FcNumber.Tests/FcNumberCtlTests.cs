@@ -52,5 +52,25 @@ namespace FcNumber.Tests
                 Assert.Equal(ctl.Font, inner.Font);
             }
         }
+
+        [Fact]
+        public void Ctl_EnterMovesTheFocusToTheFormsNextAndPreviousControl()
+        {
+            var before = new TextBox();
+            var ctl = new FcNumberCtl();
+            var after = new TextBox();
+            ctl.FC_EnterMove = true;
+            using (Ui.Show(before, ctl, after))
+            {
+                Fc inner = ctl.Controls.OfType<Fc>().Single();
+                Ui.Focus(inner);
+                Ui.Raise(inner, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                Assert.True(after.Focused);
+
+                Ui.Focus(inner);
+                Ui.Raise(inner, "OnKeyDown", new KeyEventArgs(Keys.Return | Keys.Shift));
+                Assert.True(before.Focused);
+            }
+        }
     }
 }
