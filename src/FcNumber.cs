@@ -152,6 +152,8 @@ namespace FcLibrary.Control
         /// </summary>
         public void FcNumberMain()
         {
+            // Mono: TextBox keeps a menu of its own that wins over ContextMenuStrip; drop it.
+            this.ContextMenu = null;
             // The display rules below assume right alignment; only the hint text is shown
             // left-aligned, and every path that leaves the hint switches back to Right.
             TextAlign = HorizontalAlignment.Right;
@@ -1179,7 +1181,8 @@ namespace FcLibrary.Control
             bool isPaste = false;
             // クリップボードのデータがテキスト形式であるかどうか調べる
             System.Windows.Forms.IDataObject iData = Clipboard.GetDataObject();
-            if (iData.GetDataPresent(DataFormats.Text))
+            // Mono returns no data object for an empty clipboard.
+            if (iData != null && iData.GetDataPresent(DataFormats.Text))
             {
                 // Paste is offered only when the clipboard text passes FcNumberCommon.IsNumeric.
                 isPaste = FcNumberCommon.IsNumeric((string)iData.GetData(DataFormats.Text));
@@ -1529,8 +1532,8 @@ namespace FcLibrary.Control
                 case eInputKbn.Paste:
                     // クリップボードに格納されているデータを取得する
                     System.Windows.Forms.IDataObject iData = Clipboard.GetDataObject();
-                    // クリップボードにあるデータがテキスト形式かどうか調べる
-                    if (iData.GetDataPresent(DataFormats.Text))
+                    // クリップボードにあるデータがテキスト形式かどうか調べる (Mono: null when empty)
+                    if (iData != null && iData.GetDataPresent(DataFormats.Text))
                     {
                         this_SetData((string)iData.GetData(DataFormats.Text));
                     }

@@ -155,6 +155,39 @@ namespace FcNumber.Tests
         }
 
         [Fact]
+        public void RightClick_ShowsTheControlsMenuWhoseItemOpensTheCalculator()
+        {
+            var n = new TestNumber();
+            using (Ui.Show(n))
+            {
+                n.RightClick();
+                Assert.True(n.ContextMenuStrip.Visible);
+                n.ContextMenuStrip.Items["MenuItemCalc"].PerformClick();
+                FcFormCalc calc = Ui.OpenForm<FcFormCalc>();
+                Assert.NotNull(calc);
+                calc.Close();
+            }
+        }
+
+        [Fact]
+        public void Clipboard_EmptyLeavesPasteDisabledAndCtrlVDoesNothing()
+        {
+            var n = new TestNumber();
+            using (Ui.Show(n))
+            {
+                n.ValueNumber = 12m;
+                Clipboard.Clear();
+                n.Key(Keys.Control | Keys.V);
+                Assert.Equal("12", n.Text);
+                Assert.Equal(12m, n.ValueNumber);
+
+                n.ContextMenuStrip.Show(n, 0, 0);
+                Assert.False(n.ContextMenuStrip.Items["MenuItemPaste"].Enabled);
+                n.ContextMenuStrip.Close();
+            }
+        }
+
+        [Fact]
         public void FullWidth_ImeDigitsBecomeTheNumber()
         {
             var n = new TestNumber();

@@ -16,6 +16,26 @@ namespace FcNumber.Tests
                 OnKeyDown(new KeyEventArgs(k));
             }
         }
+
+        /// <summary>
+        /// A right-click: WM_CONTEXTMENU with the screen point. Mono's own text box menu is
+        /// modal, so a message posted first hides it again and the call returns.
+        /// </summary>
+        public void RightClick()
+        {
+            BeginInvoke((MethodInvoker)delegate
+            {
+                BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
+                Menu mono = (Menu)typeof(TextBox).GetField("menu", bf).GetValue(this);
+                if (mono != null && typeof(Menu).GetField("Wnd", bf).GetValue(mono) is Control popup)
+                {
+                    popup.Hide();
+                }
+            });
+            System.Drawing.Point pt = PointToScreen(new System.Drawing.Point(5, 5));
+            Message m = Message.Create(Handle, 0x7B, Handle, (System.IntPtr)((pt.Y << 16) | pt.X));
+            WndProc(ref m);
+        }
     }
 
     /// <summary>
