@@ -321,16 +321,19 @@ namespace FcLibrary.Control
             set
             {
                 m_eZeroDispFlg = value;
+                // A yen mark or yen word already shown is taken off first, so it is not added twice.
+                string strText = this.Text.TrimStart('\\').Replace(" 円", "");
                 // Switching zero display on fills a blank box with "0"; switching it off blanks a
-                // box that shows exactly "0", so "\\0" or bracketed zero is not blanked here.
-                if (m_eZeroDispFlg == true && this.Text == "")
+                // box that shows exactly "0".
+                if (m_eZeroDispFlg == true && strText == "")
                 {
-                    this.Text = "0";
+                    strText = "0";
                 }
-                if (m_eZeroDispFlg == false && this.Text == "0")
+                if (m_eZeroDispFlg == false && strText == "0")
                 {
-                    this.Text = "";
+                    strText = "";
                 }
+                this.Text = strText;
 
                 m_eCode = eCode.Plus;
                 if (m_eMoneyDispFlg == eMoneyDisp.YenSymbol)

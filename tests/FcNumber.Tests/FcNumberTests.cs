@@ -290,6 +290,10 @@ namespace FcNumber.Tests
             {
                 n.FC_MoneyDisp = Fc.eMoneyDisp.YenSymbol;
                 Assert.Equal("\\0", n.Text);
+                n.FC_ZeroDisp = false;
+                Assert.Equal("\\", n.Text);
+                n.FC_ZeroDisp = true;
+                Assert.Equal("\\0", n.Text);
                 n.ValueNumber = -1234m;
                 Assert.Equal("\\-1,234", n.Text);
 
@@ -301,6 +305,7 @@ namespace FcNumber.Tests
                 Assert.Equal(5m, n.ValueNumber);
 
                 n.FC_ZeroDisp = false;
+                Assert.Equal("5 円", n.Text);
                 n.FC_MoneyDisp = Fc.eMoneyDisp.None;
                 Assert.Equal("", n.Text);
             }
