@@ -121,8 +121,16 @@ namespace FcLibrary.Control
             // e, so null is passed for both.
             this.FcNumberCtl_SizeChanged(null,null);
             // Setting BackColor raises BackColorChanged, which copies White into the inner field.
-            // m_cBackColor was saved before this, so it keeps the field's earlier color.
-            this.BackColor = System.Drawing.Color.White;
+            // m_cBackColor was saved before this, so it keeps the field's earlier color. While
+            // disabled the grey stays, and White is kept for EnabledChanged to restore.
+            if (this.Enabled == true)
+            {
+                this.BackColor = System.Drawing.Color.White;
+            }
+            else
+            {
+                m_cBackColor = System.Drawing.Color.White;
+            }
             // This puts focus on the inner field, so typing goes to the number box rather than the
             // frame.
             this.fcNumber1.Focus();

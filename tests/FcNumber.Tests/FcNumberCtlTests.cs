@@ -51,6 +51,16 @@ namespace FcNumber.Tests
                 ctl.Font = new Font(FontFamily.GenericSansSerif, 14F);
                 Assert.Equal(ctl.Font, inner.Font);
             }
+
+            // Disabled before it loads: grey while disabled, white once enabled.
+            var off = new FcNumberCtl { Enabled = false };
+            using (Ui.Show(off))
+            {
+                Fc inner = off.Controls.OfType<Fc>().Single();
+                Assert.Equal(Color.WhiteSmoke, inner.BackColor);
+                off.Enabled = true;
+                Assert.Equal(Color.White, inner.BackColor);
+            }
         }
 
         [Fact]
