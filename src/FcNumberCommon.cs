@@ -43,29 +43,36 @@ namespace FcLibrary.Control
             {
                 FileStream fs = new FileStream(strPath, FileMode.Open, FileAccess.Read);
                 XmlTextReader xr = new XmlTextReader(fs);
-                // A null resolver means no external resources are fetched while reading.
-                xr.XmlResolver = null;
-                while (xr.Read())
+                try
                 {
-                    xr.MoveToContent();
-                    if (xr.NodeType == XmlNodeType.Element && xr.HasAttributes)
+                    // A null resolver means no external resources are fetched while reading.
+                    xr.XmlResolver = null;
+                    while (xr.Read())
                     {
-                        if (xr.Name == "calctax")
+                        xr.MoveToContent();
+                        if (xr.NodeType == XmlNodeType.Element && xr.HasAttributes)
                         {
-                            // Only the first attribute is checked, so rate must be the first
-                            // attribute on calctax.
-                            xr.MoveToAttribute(0);
-                            if (xr.Name == "rate")
+                            if (xr.Name == "calctax")
                             {
-                                strData = xr.Value;
-                                decimal.TryParse(strData, out this.m_nTaxRate);
+                                // Only the first attribute is checked, so rate must be the first
+                                // attribute on calctax.
+                                xr.MoveToAttribute(0);
+                                if (xr.Name == "rate")
+                                {
+                                    strData = xr.Value;
+                                    decimal.TryParse(strData, out this.m_nTaxRate);
+                                }
                             }
+                            xr.MoveToElement();
                         }
-                        xr.MoveToElement();
                     }
                 }
-                fs.Close();
-                xr.Close();
+                finally
+                {
+                    // Closed also when a broken file throws, so the file is not left open.
+                    fs.Close();
+                    xr.Close();
+                }
             }
             return true;
         }
