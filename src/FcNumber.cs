@@ -1077,7 +1077,8 @@ namespace FcLibrary.Control
             str = str.Replace(",", "");
             str = str.Replace("\\", "");
             str = str.Replace("+", "");
-            str = str.Replace("▲", "");
+            // ▲ is the control's own minus sign, so it keeps the value negative.
+            str = str.Replace("▲", "-");
             str = str.Replace("円", "");
             str = str.Replace(" ", "");
 

@@ -196,6 +196,12 @@ namespace FcNumber.Tests
                 n.Text = "１２３４";
                 Assert.Equal("1,234", n.Text);
                 Assert.Equal(1234m, n.ValueNumber);
+
+                n.FC_MinusSymbol = Fc.eMinusSymbol.Triangle;
+                n.ValueNumber = -5m;
+                n.Text = "▲5６";
+                Assert.Equal("▲56", n.Text);
+                Assert.Equal(-56m, n.ValueNumber);
             }
         }
 
