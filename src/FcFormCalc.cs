@@ -19,10 +19,6 @@ namespace FcLibrary.Control
         /// </summary>
         private System.Drawing.Point PoLocation;
 
-        /// <summary>
-        /// 계산기 폼의 배경색
-        /// </summary>
-        private Color cw = Color.AliceBlue;
         private System.ComponentModel.IContainer components;
         private FcCalc fcCalc1;
 

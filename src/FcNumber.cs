@@ -32,11 +32,6 @@ namespace FcLibrary.Control
             YenSymbol,
             YenWord
         }
-        private enum eMuki
-        {
-            Left,
-            Right,
-        }
         private enum eInputKbn
         {
             Error = -1,
@@ -88,7 +83,6 @@ namespace FcLibrary.Control
         private bool m_bClick;
         private string m_strBracketsLeft;
         private string m_strBracketsRight;
-        private Color colorWk = Color.AliceBlue;
         private bool m_bEventBtnFlg;
         private bool m_bDeleteMinus;
         private bool m_bPlusDispFlg;
@@ -1585,9 +1579,7 @@ namespace FcLibrary.Control
         {
             string strTextBox = this.Text;
 
-            string strKeyStr = string.Empty;
             int intCursorPoint = SelectionStart;
-            int intSelLen = this.SelectionLength;
 
             strTextBoxData = "";
 
@@ -1626,7 +1618,6 @@ namespace FcLibrary.Control
         private bool InputDataDelete_Numeric(int neDeleteeMuki, out string strTextBoxData)
         {
             string strTextBox = this.Text;
-            string strCtlDataStr = string.Empty;
             int intCursorPoint = SelectionStart;
             int intChar = 0;
 
@@ -1701,7 +1692,6 @@ namespace FcLibrary.Control
         /// <returns>整形後のテキスト</returns>
         private string GetInputData_Numeric(string strTextBoxData)
         {
-            int intWk;
             int inPointPos1;
             int inPointPos2;
             string strRet = string.Empty;
@@ -1946,8 +1936,6 @@ namespace FcLibrary.Control
         private void SetDispData_Enter()
         {
             int inPointPos2;
-            string strPointBef;
-            string strPointAft;
             string strRet = string.Empty;
             decimal decWk = m_nRet;
             string strNumericFormat = m_strNumericFormat.Replace("0", "#");
@@ -2028,12 +2016,10 @@ namespace FcLibrary.Control
         {
             long lngWkD;
             int inPointPos2;
-            int intMoveDec = 0;
             int intCnt = 0;
             int intTenSu = 0;
             string strPointBef = string.Empty;
             string strPointAft = string.Empty;
-            string strwk = string.Empty;
             string strRet = string.Empty;
             decimal decWk = m_nRet;
 
@@ -2059,7 +2045,6 @@ namespace FcLibrary.Control
                     intTenSu = strPointAft.Length;
 
                     decWk = decWk % 1;
-                    intMoveDec = 0;
                     for (intCnt = 0; intCnt < intTenSu; intCnt++)
                     {
                         decWk = decWk * 10;
