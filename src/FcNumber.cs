@@ -1332,7 +1332,7 @@ namespace FcLibrary.Control
                     // minus sign.
                     this.m_bDeleteMinus = true;
                     //テキストボックスデータ編集
-                    this.InputDataDelete_Numeric((int)eDeleteeMuki.This, out strTextBoxData);
+                    this.InputDataDelete_Numeric(eDeleteeMuki.This, out strTextBoxData);
                     //src:表示オブジェクトに出力
                     this.Text = this.GetInputData_Numeric(strTextBoxData);
                     this.m_bDeleteMinus = false;
@@ -1360,7 +1360,7 @@ namespace FcLibrary.Control
                 case eInputKbn.Backspace:
                     this.m_bDeleteMinus = true;
                     //テキストボックスデータ編集
-                    this.InputDataDelete_Numeric((int)eDeleteeMuki.Back, out strTextBoxData);
+                    this.InputDataDelete_Numeric(eDeleteeMuki.Back, out strTextBoxData);
                     //src:表示オブジェクトに出力
                     this.Text = this.GetInputData_Numeric(strTextBoxData);
                     this.m_bDeleteMinus = false;
@@ -1615,7 +1615,7 @@ namespace FcLibrary.Control
         /// </summary>
         /// <param name="neDeleteeMuki">削除方向</param>
         /// <param name="strTextBoxData">テキストボックス入力データ</param>
-        private bool InputDataDelete_Numeric(int neDeleteeMuki, out string strTextBoxData)
+        private bool InputDataDelete_Numeric(eDeleteeMuki neDeleteeMuki, out string strTextBoxData)
         {
             string strTextBox = this.Text;
             int intCursorPoint = SelectionStart;
@@ -1639,7 +1639,7 @@ namespace FcLibrary.Control
                 }
                 intChar += this.m_strBracketsRight.Length;
 
-                if (neDeleteeMuki == (int)eDeleteeMuki.This && intCursorPoint != this.Text.Length - intChar)
+                if (neDeleteeMuki == eDeleteeMuki.This && intCursorPoint != this.Text.Length - intChar)
                 {
                     if (intCursorPoint > 0)
                     {
@@ -2384,7 +2384,7 @@ namespace FcLibrary.Control
                 eInputKbnCd = eInputKbn.Plus;
                 return;
             }
-            else if ((int)e.KeyCode >= 65 && (int)e.KeyCode <= 90)
+            else if (e.KeyCode >= System.Windows.Forms.Keys.A && e.KeyCode <= System.Windows.Forms.Keys.Z)
             {
                 strKeyData = "";
                 eInputKbnCd = eInputKbn.Error;
