@@ -568,7 +568,6 @@ namespace FcLibrary.Control {
 			string s7 = string.Empty;
 			string s8 = string.Empty;
 			string select = string.Empty;
-			string ss = string.Empty;
 			string s9 = string.Empty;
 
 			// The sample value is fixed. Stripping separators, yen marks and signs leaves
@@ -604,10 +603,9 @@ namespace FcLibrary.Control {
 				s8 = s8.Replace(",", "");
 				s8 = s8.Replace(".", "");
 				//''小数書式
-				ss = textFormatCustom.Text.IndexOf(".").ToString();
 				// IndexOf gives -1 when there is no dot. The test k > 0 also sends a format
 				// starting with "." to the else branch, which keeps the raw fraction digits.
-				k = Convert.ToInt32(ss);
+				k = textFormatCustom.Text.IndexOf(".");
 
 				if (k > 0) {
 					s9 = textFormatCustom.Text.Substring(k +1);
@@ -638,8 +636,7 @@ namespace FcLibrary.Control {
 			//''整数部分取得
 			//''===============================================================
 
-			ss = textFormatCustom.Text.IndexOf(".").ToString();
-			k = Convert.ToInt32(ss);
+			k = textFormatCustom.Text.IndexOf(".");
 
 			//''入力様式チェック
 			if (k > 0) {
@@ -659,8 +656,7 @@ namespace FcLibrary.Control {
 			//''入力値の文字列を数値に変換
 			int.TryParse(s, out s3);
 			//''文字列へ変換兼編集
-			ss = textFormatCustom.Text.IndexOf(".").ToString();
-			k = Convert.ToInt32(ss);
+			k = textFormatCustom.Text.IndexOf(".");
 			if (k > 0) {
 				// s7 keeps the dot, as s8 does, so a format with two places gives length 3 on both
 				// sides and the fraction is not cut.
