@@ -55,7 +55,7 @@ namespace FcLibrary.Control
             Plus,
             Minus,
         }
-        private enum eDeleteeMuki
+        private enum eDeleteMuki
         {
             This,
             Back,
@@ -1038,7 +1038,7 @@ namespace FcLibrary.Control
         }
 
         /// <summary>
-        /// テキスト表ｗ示変換イベントプロパティ
+        /// テキスト表示変換イベントプロパティ
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -1278,7 +1278,7 @@ namespace FcLibrary.Control
                 }
             }
 
-            GetDateKey(e, out strKeyData, out eInputKbnCd);
+            GetKeyData(e, out strKeyData, out eInputKbnCd);
             m_strImeInput = "";
             switch (eInputKbnCd)
             {
@@ -1332,7 +1332,7 @@ namespace FcLibrary.Control
                     // minus sign.
                     this.m_bDeleteMinus = true;
                     //テキストボックスデータ編集
-                    this.InputDataDelete_Numeric(eDeleteeMuki.This, out strTextBoxData);
+                    this.InputDataDelete_Numeric(eDeleteMuki.This, out strTextBoxData);
                     //src:表示オブジェクトに出力
                     this.Text = this.GetInputData_Numeric(strTextBoxData);
                     this.m_bDeleteMinus = false;
@@ -1360,7 +1360,7 @@ namespace FcLibrary.Control
                 case eInputKbn.Backspace:
                     this.m_bDeleteMinus = true;
                     //テキストボックスデータ編集
-                    this.InputDataDelete_Numeric(eDeleteeMuki.Back, out strTextBoxData);
+                    this.InputDataDelete_Numeric(eDeleteMuki.Back, out strTextBoxData);
                     //src:表示オブジェクトに出力
                     this.Text = this.GetInputData_Numeric(strTextBoxData);
                     this.m_bDeleteMinus = false;
@@ -1613,9 +1613,9 @@ namespace FcLibrary.Control
         /// <summary>
         /// テキストボックスの入力データを切り取る
         /// </summary>
-        /// <param name="neDeleteeMuki">削除方向</param>
+        /// <param name="neDeleteMuki">削除方向</param>
         /// <param name="strTextBoxData">テキストボックス入力データ</param>
-        private bool InputDataDelete_Numeric(eDeleteeMuki neDeleteeMuki, out string strTextBoxData)
+        private bool InputDataDelete_Numeric(eDeleteMuki neDeleteMuki, out string strTextBoxData)
         {
             string strTextBox = this.Text;
             int intCursorPoint = SelectionStart;
@@ -1639,7 +1639,7 @@ namespace FcLibrary.Control
                 }
                 intChar += this.m_strBracketsRight.Length;
 
-                if (neDeleteeMuki == eDeleteeMuki.This && intCursorPoint != this.Text.Length - intChar)
+                if (neDeleteMuki == eDeleteMuki.This && intCursorPoint != this.Text.Length - intChar)
                 {
                     if (intCursorPoint > 0)
                     {
@@ -2159,7 +2159,7 @@ namespace FcLibrary.Control
         /// <param name="e">KeyEventArgs</param>
         /// <param name="strKeyData">入力文字</param>
         /// <param name="eInputKbnCd">入力区分</param>
-        private void GetDateKey(KeyEventArgs e, out string strKeyData, out eInputKbn eInputKbnCd)
+        private void GetKeyData(KeyEventArgs e, out string strKeyData, out eInputKbn eInputKbnCd)
         {
             // modifierキーをチェックする
             if ((e.Modifiers & System.Windows.Forms.Keys.Control) == System.Windows.Forms.Keys.Control)

@@ -26,21 +26,21 @@ namespace FcLibrary.Control {
 			cFcNumberPropertyInfo = new FcNumberPropertyInfo();
 
 			// 数値フォーマット一覧
-			m_strDateFormatList[0] = "[  #########   ] 整数";
-			m_strDateFormatList[1] = "[  000000000   ] 整数(全桁表示)";
-			m_strDateFormatList[2] = "[###,###,###   ] 整数カンマ編集";
-			m_strDateFormatList[3] = "[000,000,000   ] 整数カンマ編集(全桁表示)";
-			m_strDateFormatList[4] = "[###,###,###.##] 小数カンマ編集";
-			m_strDateFormatList[5] = "[000,000,000.00] 小数カンマ編集(全桁表示)";
+			m_strNumericFormatList[0] = "[  #########   ] 整数";
+			m_strNumericFormatList[1] = "[  000000000   ] 整数(全桁表示)";
+			m_strNumericFormatList[2] = "[###,###,###   ] 整数カンマ編集";
+			m_strNumericFormatList[3] = "[000,000,000   ] 整数カンマ編集(全桁表示)";
+			m_strNumericFormatList[4] = "[###,###,###.##] 小数カンマ編集";
+			m_strNumericFormatList[5] = "[000,000,000.00] 小数カンマ編集(全桁表示)";
 			// 数値書式
-			m_strDateFormat[0] = "#########";
+			m_strNumericFormat[0] = "#########";
 			// Each format here must sit at the same index as its display text above, because Load
 			// and the list handler map between the two arrays by index alone.
-			m_strDateFormat[1] = "000000000";
-			m_strDateFormat[2] = "###,###,###";
-			m_strDateFormat[3] = "000,000,000";
-			m_strDateFormat[4] = "###,###,###.##";
-			m_strDateFormat[5] = "000,000,000.00";
+			m_strNumericFormat[1] = "000000000";
+			m_strNumericFormat[2] = "###,###,###";
+			m_strNumericFormat[3] = "000,000,000";
+			m_strNumericFormat[4] = "###,###,###.##";
+			m_strNumericFormat[5] = "000,000,000.00";
 			// 取得件数
 			m_nListMax = 6;
 		}
@@ -67,13 +67,13 @@ namespace FcLibrary.Control {
 		/// <param name="e"></param>
 		/// <remarks>
 		/// </remarks>
-		private void FcNumberePropertyPage_Load(object sender, EventArgs e) {
+		private void FcNumberPropertyPage_Load(object sender, EventArgs e) {
 
 			#region 様式一覧
 			// 様式一覧設定
 			listFormat.Items.Clear();
 			for (int i = 0; i < m_nListMax; i++) {
-				listFormat.Items.Add(m_strDateFormatList[i]);
+				listFormat.Items.Add(m_strNumericFormatList[i]);
 			}
 			//フォーマットセット
 			for (int i = 0; i < m_nListMax; i++) {
@@ -81,7 +81,7 @@ namespace FcLibrary.Control {
 				// would win. Setting SelectedIndex raises SelectedIndexChanged, which copies the
 				// same format back into the text box and the info. A format that matches no entry
 				// leaves the list unselected and appears only as custom text.
-				if ( cFcNumberPropertyInfo.m_strFormat == m_strDateFormat[ i]) {
+				if ( cFcNumberPropertyInfo.m_strFormat == m_strNumericFormat[ i]) {
 					listFormat.SelectedIndex = i;
 				}
 			}
@@ -194,7 +194,7 @@ namespace FcLibrary.Control {
 			// Only a pick within range copies a format. An index of -1 from a cleared selection
 			// leaves the typed text alone.
 			if (i >= 0 && i < m_nListMax) {
-				textFormatCustom.Text = m_strDateFormat[i];
+				textFormatCustom.Text = m_strNumericFormat[i];
 				cFcNumberPropertyInfo.m_strFormat = textFormatCustom.Text;
 
 			}
@@ -750,8 +750,8 @@ namespace FcLibrary.Control {
 		/// format at the same index in both arrays, plus a higher m_nListMax. The limit is 20, the
 		/// length of the smaller array.
 		/// </summary>
-		private string[] m_strDateFormatList = new string[21];		// 数値フォーマット一覧
-		private string[] m_strDateFormat = new string[20];			// 数値書式
+		private string[] m_strNumericFormatList = new string[21];		// 数値フォーマット一覧
+		private string[] m_strNumericFormat = new string[20];			// 数値書式
 		private int m_nListMax;										// 取得件数
 
 		#endregion
@@ -1231,7 +1231,7 @@ namespace FcLibrary.Control {
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "FcNumber詳細設定";
-			this.Load += new System.EventHandler(this.FcNumberePropertyPage_Load);
+			this.Load += new System.EventHandler(this.FcNumberPropertyPage_Load);
 			this.groupBox1.ResumeLayout(false);
 			this.groupBox1.PerformLayout();
 			this.groupTime.ResumeLayout(false);
