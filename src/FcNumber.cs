@@ -2561,7 +2561,6 @@ namespace FcLibrary.Control
         /// <param name="objData"> オブジェクト</param>
         private void this_SetData(object objData)
         {
-            int iData = 0;
             decimal dData = 0;
             string strData = string.Empty;
 
@@ -2574,8 +2573,7 @@ namespace FcLibrary.Control
             switch (objData.GetType().Name)
             {
                 case "Int32":
-                    iData = (int)objData;
-                    dData = iData;
+                    dData = (int)objData;
                     break;
 
                 case "Decimal":

@@ -31,7 +31,6 @@ namespace FcLibrary.Control
         /// </summary>
         public bool xmlInitRead()
         {
-            string strData;
             string strXmlFileName = "FcLibrary.xml";
             string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             strPath = strPath + "\\" + strXmlFileName;
@@ -59,8 +58,7 @@ namespace FcLibrary.Control
                                 xr.MoveToAttribute(0);
                                 if (xr.Name == "rate")
                                 {
-                                    strData = xr.Value;
-                                    decimal.TryParse(strData, out this.m_nTaxRate);
+                                    decimal.TryParse(xr.Value, out this.m_nTaxRate);
                                 }
                             }
                             xr.MoveToElement();

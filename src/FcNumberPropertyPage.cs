@@ -613,13 +613,13 @@ namespace FcLibrary.Control {
 
 					labelQ.Text = s9;
 
-					decimal nn = new decimal(0);
+					decimal nn = 0;
 					decimal.TryParse(s8, out nn);
 
 					// This scales the fraction digits to the format's places. With "8" and "##"
 					// the loop runs once, 8 becomes 80, and s8 becomes ".80".
 					for ( i = 1; i < s9.Length; i++) {
-						nn = nn * new decimal(10);
+						nn = nn * 10;
 					}
 					s8 = "." + nn.ToString(s9);
 				} else {
