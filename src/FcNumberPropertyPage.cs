@@ -346,20 +346,15 @@ namespace FcLibrary.Control {
 		/// </remarks>
 		private void chkMinusColor_Click(object sender, EventArgs e) {
 
-			// The no-sign option may be chosen only while red is on, as the note on the form says.
-			// Turning red off moves the selection back to "-" and disables the no-sign radio.
 			if (chkMinusColor.Checked) {
 				cFcNumberPropertyInfo.m_eMinusColor = FcNumber.eMinusColor.Red;
-				radioMinusSymbol0.Enabled = true;
 			} else {
 				cFcNumberPropertyInfo.m_eMinusColor = FcNumber.eMinusColor.Black;
-				if (radioMinusSymbol0.Checked) {
-					radioMinusSymbolM.Checked = true;
-					radioMinusSymbol0.Checked = false;
-					cFcNumberPropertyInfo.m_eMinusSymbol = FcNumber.eMinusSymbol.Sign;
-				}
-				radioMinusSymbol0.Enabled = false;
 			}
+
+			// The no-sign option may be chosen only while red is on, as the note on the form says.
+			// EnableSet moves the selection back to "-" and disables the no-sign radio when red is off.
+			EnableSet();
 
 			// サンプル
 			SampleText();
@@ -528,8 +523,7 @@ namespace FcLibrary.Control {
 		/// <remarks>
 		/// </remarks>
 		private void EnableSet() {
-			// This applies at load the same enable rules that the check box handlers apply on
-			// click.
+			// Load, a format pick and the red check box all apply the same enable rules here.
 			if (chkNullInfoDisp.Checked) {
 				textNullInfo.Enabled = true;
 			} else {
